@@ -18,7 +18,7 @@ public class BookPage : MonoBehaviour {
 				string fileName = string.Format("grade{0}_btn1",i);
 				// Only the first and third books have separate _tr sprites for languages other
 				// than Chinese; the others use one image for all languages.
-				if(Global.g_languageType != Global.LanguageType.LANGUAGE_CHINESE){
+				if(Global.g_languageType != MyLanguageType.LAN_TYPE_CH){
 					if(i == 0 || i == 2){
 						fileName = string.Format("grade{0}_btn1_tr",i);
 					}
@@ -30,7 +30,7 @@ public class BookPage : MonoBehaviour {
 				btn.tag = "enable";
 			}else{
 				string fileName = string.Format("grade{0}_dis_btn",i);
-				if(Global.g_languageType != Global.LanguageType.LANGUAGE_CHINESE){
+				if(Global.g_languageType != MyLanguageType.LAN_TYPE_CH){
 					if(i == 0 || i == 2){
 						fileName = string.Format("grade{0}_dis_btn_tr",i);
 					}

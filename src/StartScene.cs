@@ -248,6 +248,7 @@ public class StartScene : MonoBehaviour {
 		// Flipping the flag alone is not enough; the button image and background music are updated
 		// to match.
 		Global.g_sound = !Global.g_sound;
+		Global.g_saveUserData ();
 
 		if (Global.g_sound) {
 			musicBtnComp.image.sprite = (Resources.Load<Sprite> ("btn_music_on"));
