@@ -402,8 +402,8 @@ namespace UnityEngine
 
 		public static void Save ()
 		{
-			File.WriteAllLines (s_file ?? Path.Combine (Application.persistentDataPath, "PlayerPrefs.txt"),
-				values ().Select (p => p.Key + "\t" + p.Value));
+			Dictionary<string, string> all = values ();
+			File.WriteAllLines (s_file, all.Select (p => p.Key + "\t" + p.Value));
 		}
 	}
 

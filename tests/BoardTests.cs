@@ -183,7 +183,9 @@ public class BoardTests {
 		Assert.Equal (0, level100.ori);
 		Assert.Equal (1, level100.startPos.x);
 		Assert.Equal (2, level100.startPos.y);
-		Assert.Equal (1, DBHandler.createCiTiaoListByDBData (101) [0].ori);
+		CiTiao level101 = DBHandler.createCiTiaoListByDBData (101) [0];
+		Assert.Equal ("意思。", level101.mean);
+		Assert.Equal (1, level101.ori);
 		CiTiao level201 = DBHandler.createCiTiaoListByDBData (201) [0];
 		Assert.Equal ("意思", level201.mean);
 		Assert.Equal (0, level201.ori);
