@@ -21,7 +21,7 @@ public class Box : MonoBehaviour {
 
 	public List<CiTiao> m_fatherCiTiaoList = new List<CiTiao>();
 	
-	public Box(){
+	void Awake(){
 		if(m_bSmall){
 			m_picName = "box1";
 			m_selectedPicName = "box1_sel";

@@ -103,6 +103,7 @@ public class DBHandler
 			tmpCiTiao.genOptStrs ();
 			retCitiaoListA.Add (tmpCiTiao);
 		}
+		reader.Close ();
         
 		return retCitiaoListA;
 	}

@@ -29,6 +29,13 @@ public class BoardTests {
 		Assert.Equal ("发", box (3, 3).m_okstr);
 		Assert.Equal (2, box (3, 3).m_fatherCiTiaoList.Count);
 		Assert.Equal (4, Play.board.m_currSelectdCiTiao.m_boxList.Count);
+
+		// A cell set small in the inspector takes the small sprites.
+		Play.board.m_cellTemplate.transform.Find ("box").GetComponent<Box> ().m_bSmall = true;
+		GameObject small = Object.Instantiate (Play.board.m_cellTemplate) as GameObject;
+		small.SetActive (true);
+		small.transform.Find ("box").GetComponent<Box> ().setSelectedState (true);
+		Assert.Equal ("box1_sel", small.transform.Find ("box").GetComponent<UnityEngine.UI.Image> ().sprite.name);
 	}
 
 	[Fact]
