@@ -35,7 +35,7 @@ public class BoardTests {
 		GameObject small = Object.Instantiate (Play.board.m_cellTemplate) as GameObject;
 		small.SetActive (true);
 		small.transform.Find ("box").GetComponent<Box> ().setSelectedState (true);
-		Assert.Equal ("box1_sel", small.transform.Find ("box").GetComponent<UnityEngine.UI.Image> ().sprite.name);
+		Assert.Equal ("box1_sel", Play.sprite ("cell(Clone)/box"));
 	}
 
 	[Fact]
