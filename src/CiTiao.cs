@@ -24,7 +24,7 @@ public class CiTiao {
 		if(m_bSelected){
 			for(int i = 0; i < m_boxList.Count; i++){
 				GameObject go = m_boxList[i];
-				Transform boxBg = go.transform.Find("box") as Transform;
+				Transform boxBg = go.transform.Find("box");
 				Box box = boxBg.GetComponent<Box>();
 				box.setSelectedState(true);
 			}
@@ -32,7 +32,7 @@ public class CiTiao {
 		else{
 			for(int i = 0; i < m_boxList.Count; i++){
 				GameObject go = m_boxList[i];
-				Transform boxBg = go.transform.Find("box") as Transform;
+				Transform boxBg = go.transform.Find("box");
 				Box box = boxBg.GetComponent<Box>();
 				box.setSelectedState(false);
 				// Finished cells keep their text, because a locked crossing entry may share them.
@@ -74,7 +74,7 @@ public class CiTiao {
 	public void setOkState(){
 		for(int i = 0; i < m_boxList.Count; i++){
 			GameObject go = m_boxList[i];
-			Transform boxBg = go.transform.Find("box") as Transform;
+			Transform boxBg = go.transform.Find("box");
 			Box box = boxBg.GetComponent<Box>();
 			box.setText(box.m_okstr);
 			box.setOkState(true);
@@ -86,7 +86,7 @@ public class CiTiao {
 	public void setEmptyState(){
 		for(int i = 0; i < m_boxList.Count; i++){
 			GameObject go = m_boxList[i];
-			Transform boxBg = go.transform.Find("box") as Transform;
+			Transform boxBg = go.transform.Find("box");
 			Box box = boxBg.GetComponent<Box>();
 			if(!box.m_bFinish){
 				box.setText(string.Empty);
@@ -104,7 +104,7 @@ public class CiTiao {
 		string tmpOptStr = string.Empty;
 		for(int i = 0; i < m_boxList.Count; i++){
 			GameObject go = m_boxList[i];
-			Transform boxBg = go.transform.Find("box") as Transform;
+			Transform boxBg = go.transform.Find("box");
 			Box box = boxBg.GetComponent<Box>();
 
 			//获取box文本
@@ -140,7 +140,7 @@ public class CiTiao {
 		//将cursor放置到对应的词条上
 		for(int i = 0; i < m_boxList.Count; i++){
 			GameObject go = m_boxList[i];
-			Transform boxBg = go.transform.Find("box") as Transform;
+			Transform boxBg = go.transform.Find("box");
 			Box box = boxBg.GetComponent<Box>();
 			// The cursor goes to the first unfinished cell. If every cell is finished, the cursor
 			// stays where it was.
