@@ -87,7 +87,6 @@ public class Box : MonoBehaviour {
 			}
 		}else{
 			loadPic(m_okPicName);
-			UnityEngine.UI.Button button = transform.GetComponent<UnityEngine.UI.Button>();
 		}
 	}
 	
@@ -95,7 +94,6 @@ public class Box : MonoBehaviour {
 		m_bFinish = bOK;
 		if(m_bFinish){
 			loadPic(m_okPicName);
-			UnityEngine.UI.Button button = transform.GetComponent<UnityEngine.UI.Button>();
 		}
 		else{
 			loadPic(m_picName);

@@ -20,7 +20,6 @@ public class ScreenExpand : MonoBehaviour {
 		else if(fexpectscalew > fscalew){//高一定要特定数值
 			expectHeight = Mathf.FloorToInt(expectWidht / fscalew);
 		}
-		float tmpW = (float)expectWidht / (float)width;
 
 		RectTransform rt = transform as RectTransform;
 		if(rt != null){

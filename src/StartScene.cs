@@ -83,8 +83,6 @@ public class StartScene : MonoBehaviour {
 
 
 
-		GameObject mantxtPic = GameObject.Find("Canvas/Image/manyTxt");
-		GameObject stoptxtPic = GameObject.Find("Canvas/Image/starTxt");
 		// Sets the music button image to match the saved sound flag.
 		updateBtnState ();
 
