@@ -14,10 +14,6 @@ public class DBHandler
 {
 	private static SQLiteHelper m_sql = null;
 
-	public DBHandler ()
-	{
-	}
-
 	public static void openDB (string DBName)
 	{
 		//注意DBName中也要加上文件后缀

@@ -6,9 +6,6 @@ public class FinishDlg : MonoBehaviour
 	private float lastTime;
 	private float curTime;
 
-	public FinishDlg ()
-	{
-	}
 	// Use this for initialization
 	void Start ()
 	{
