@@ -285,12 +285,12 @@ public class StartScene : MonoBehaviour {
 			Global.g_jinbiNum += 50;
 			Global.g_saveUserData ();
 
-			GameObject adInEffect = GameObject.Find("Canvas/Image/addCoinTxt");
+			GameObject addCoinTxt = GameObject.Find("Canvas/Image/addCoinTxt");
 			// Moves the "+coins" text from (264, -309) up 200 units to (264, -109) over 2s.
-			adInEffect.transform.localPosition = new Vector3 (264, -309, 0);
-			Vector3 dis = adInEffect.transform.localPosition + new Vector3(0,200,0);
+			addCoinTxt.transform.localPosition = new Vector3 (264, -309, 0);
+			Vector3 dis = addCoinTxt.transform.localPosition + new Vector3(0,200,0);
 
-			iTween.MoveTo (adInEffect, iTween.Hash("position", dis, 
+			iTween.MoveTo (addCoinTxt, iTween.Hash("position", dis, 
 				"time", 2f, 
 				"islocal", true,
 				"easetype", iTween.EaseType.easeInOutExpo,
@@ -300,9 +300,9 @@ public class StartScene : MonoBehaviour {
 	}
 
 	void DisableAddCoinTxt() {
-		GameObject adInEffect = GameObject.Find("Canvas/Image/addCoinTxt");
+		GameObject addCoinTxt = GameObject.Find("Canvas/Image/addCoinTxt");
 		// Hides the text by moving it off screen instead of disabling it.
-		adInEffect.transform.localPosition = new Vector3 (-1000, 0, 0);
+		addCoinTxt.transform.localPosition = new Vector3 (-1000, 0, 0);
 	}
 	/*
 	 * 分享功能
